@@ -417,7 +417,7 @@ namespace ResDll
 			connection = UpravConnString(connection);
 			Result res = new Result();
 			res.Dotaz = new Dotaz();
-			res.Dotaz.Rekapitulace = $"funkce: SubjektInfo; ic: {ic}; icz: {icz}";
+			res.Dotaz.Rekapitulace = $"funkce: ZarizeniInfo; ic: {ic}; icz: {icz}";
 			try
 			{
 
@@ -426,12 +426,12 @@ namespace ResDll
 
 				if (!verzeDbOk(connection))
 				{
-					Result veftr = VratFiktivniData($"funkce: SubjektInfo; ic: {ic}; icz: {icz}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace.");
+					Result veftr = VratFiktivniData($"funkce: ZarizeniInfo; ic: {ic}; icz: {icz}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace.");
 					return serializuj(veftr);
 				}
 				if (!registrace(connection))
 				{
-					Result regefrr = VratFiktivniData($"funkce: SubjektInfo; ic: {ic}; icz: {icz}", "Produkt RES Partner není řádně zaregistrován. Proveďte prosím registraci nástrojem ResServis. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace.");
+					Result regefrr = VratFiktivniData($"funkce: ZarizeniInfo; ic: {ic}; icz: {icz}", "Produkt RES Partner není řádně zaregistrován. Proveďte prosím registraci nástrojem ResServis. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace.");
 					return serializuj(regefrr);
 				}
 
