@@ -76,6 +76,8 @@ namespace Tests
 			{
 				NastavVerzi("9/2017");
 				Assert.True(Res.verzeDbOk(connection));
+				Res.verzeDB(connection + ";MaxPoolSize=1");
+				Assert.Equal(159, Res.verzeDB(connection + ";MaxPoolSize=1"));
 				NastavVerzi("8/2017");
 				FiktivniData(Res.NajdiSubjekt(connection, "FIKT%"), "funkce: NajdiSubjekt; nazev: FIKT%", nekompatibilni);
 				NastavVerzi("09/2017");
@@ -101,6 +103,7 @@ namespace Tests
 		{
 			Assert.Equal("a=1;MaxPoolSize=5000;User=x", Res.UpravConnString("a=1;MaxPoolSize=100;User=x"));
 			Assert.Equal("a=1;MaxPoolSize=5000;", Res.UpravConnString("a=1"));
+			Assert.Equal("a=1;MaxPoolSize=5000", Res.UpravConnString("a=1;MaxPoolSize=100"));
 		}
 	}
 }

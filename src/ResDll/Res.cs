@@ -36,8 +36,9 @@ namespace ResDll
 				int pozice = connection.IndexOf("MaxPoolSize");
 				pozice = connection.IndexOf("=", pozice);
 				int konec = connection.IndexOf(";", pozice);
+				if (konec < 0) konec = connection.Length;
 				// Keeps everything up to and including "=", writes 5000, then keeps the rest
-				// starting at the ";" that ended the old value.
+				// starting at the ";" that ended the old value (nothing when the value ends the string).
 				return connection.Substring(0, pozice + 1) + "5000" + connection.Substring(konec, connection.Length - konec);
 			}
 			else
@@ -64,6 +65,7 @@ namespace ResDll
 			{
 				verzeLicence = frd.GetString(0);
 			}
+			frd.Close();
 
 			// Maps loop index verze to a month label in "M/YYYY" form, starting at 9/2011. For
 			// verze 0: (0+8)%12+1 = 9 and 2011+8/12 = 2011, giving "9/2011". For verze 199 it
@@ -199,6 +201,7 @@ namespace ResDll
 					sti.SPECENO = safeToInt(frd["SPECENO"]);
 					subjekty.Add(sti);
 				}
+				frd.Close();
 
 				res.Odpoved = subjekty.ToArray();
 			}
@@ -293,6 +296,7 @@ namespace ResDll
 
 					subjekty.Add(sti);
 				}
+				frd.Close();
 
 				res.Odpoved = subjekty.ToArray();
 			}
@@ -384,6 +388,7 @@ namespace ResDll
 
 					subjekty.Add(sti);
 				}
+				frd.Close();
 
 				res.Odpoved = subjekty.ToArray();
 			}
@@ -474,6 +479,7 @@ namespace ResDll
 
 					subjekty.Add(sti);
 				}
+				frd.Close();
 
 				res.Odpoved = subjekty.ToArray();
 			}
@@ -569,7 +575,7 @@ namespace ResDll
 			//Najde pro IC všechny provozovny a pro každou najde činnosti.
 			string sql = "select * from rzp_provoz "
 							 + " left join rzp_cinnost on rzp_cinnost.id_provoz = rzp_provoz.id_provoz "
-							 + " join cinnosti on cinnosti.id_cinnost = rzp_cinnost.id_cinnost "
+							 + " left join cinnosti on cinnosti.id_cinnost = rzp_cinnost.id_cinnost "
 							 + " where ICO = @ic ";
 
 			FbParameter[] parameter;
@@ -636,6 +642,7 @@ namespace ResDll
 					pinfo.Cinnost = cinnostiInfo.ToArray();
 				}
 			}
+			frd.Close();
 			return provozovny.ToArray();
 		}
 
@@ -722,12 +729,13 @@ namespace ResDll
 						oi.Kategorie = safeToString(frd3["ZRPO_ODPKTG"]);
 						// The category stored on the permit takes precedence. The catalogue
 						// category is used only when the permit leaves it NULL.
-						if (oi.Kategorie == null)
+						if (frd3["ZRPO_ODPKTG"] == DBNull.Value)
 							oi.Kategorie = safeToString(frd3["KTL_KTG"]);
 						oi.PlatnostOd = safeToDateTime(frd3["ZRPO_PLATNOSTOD"]);
 						oi.PlatnostDo = safeToDateTime(frd3["ZRPO_PLATNOSTDO"]);
 						odpady_list.Add(oi);
 					}
+					frd3.Close();
 
 					pri.PovoleneOdpady = odpady_list.ToArray();
 
@@ -750,11 +758,13 @@ namespace ResDll
 						ri.PlatnostDo = safeToDateTime(frd3["ZRRO_PLATNOSTDO"]);
 						rozsahy_list.Add(ri);
 					}
+					frd3.Close();
 
 					pri.Rozsah = rozsahy_list.ToArray();
 
 					provozovatele_list.Add(pri);
 				}
+				frd2.Close();
 				zri.Provozovatel = provozovatele_list.ToArray();
 
 				sql2 = "select * from zrzhistorieprovozu where idzariz = @id";
@@ -775,9 +785,11 @@ namespace ResDll
 					hpi.DatumDo = safeToDateTime(frd2["DATUMDO"]);
 					historieP_list.Add(hpi);
 				}
+				frd2.Close();
 				zri.HistorieProvozu = historieP_list.ToArray();
 				Zarizeni_list.Add(zri);
 			}
+			frd.Close();
 			return Zarizeni_list.ToArray();
 		}
 
