@@ -76,6 +76,7 @@ namespace Tests
 			{
 				NastavVerzi("9/2017");
 				Assert.True(Res.verzeDbOk(connection));
+				// Pool o jednom spojení: druhé volání projde, jen když první vrátilo spojení.
 				Res.verzeDB(connection + ";MaxPoolSize=1");
 				Assert.Equal(159, Res.verzeDB(connection + ";MaxPoolSize=1"));
 				NastavVerzi("8/2017");
