@@ -74,9 +74,9 @@ namespace ResDll
 			{
 				// The month has no leading zero, so the stored value must read like "9/2017" and
 				// not "09/2017" to match.
-				var verzeEnumeratorRolnik = (verze + 8) % 12 + 1;
-				var verzeEnumeratorRok = 2011 + (verze + 8)/12;
-				if (verzeLicence == $"{verzeEnumeratorRolnik}/{verzeEnumeratorRok}")
+				var mesic = (verze + 8) % 12 + 1;
+				var rok = 2011 + (verze + 8)/12;
+				if (verzeLicence == $"{mesic}/{rok}")
 				{
 					// Adds one per full twelve months after 9/2011. For example, "9/2012" (verze
 					// 12) gives 154 and "9/2017" (verze 72) gives 159. A value that matches no
