@@ -156,8 +156,7 @@ namespace ResDll
 
 				if (!verzeDbOk(connection))
 				{
-					Result veftr = VratFiktivniData($"funkce: NajdiSubjekt; nazev: {nazev}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace.");
-					return serializuj(veftr);
+					return serializuj(VratFiktivniData($"funkce: NajdiSubjekt; nazev: {nazev}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace."));
 				}
 				if (!registrace(connection))
 				{
@@ -247,8 +246,7 @@ namespace ResDll
 
 				if (!verzeDbOk(connection))
 				{
-					Result veftr = VratFiktivniData($"funkce: SubjektInfo; ic: {ic}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace.");
-					return serializuj(veftr);
+					return serializuj(VratFiktivniData($"funkce: SubjektInfo; ic: {ic}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace."));
 				}
 				if (!registrace(connection))
 				{
@@ -338,8 +336,7 @@ namespace ResDll
 
 				if (!verzeDbOk(connection))
 				{
-					Result veftr = VratFiktivniData($"funkce: ProvozovnaInfo; ic: {ic}; icp: {icp}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace.");
-					return serializuj(veftr);
+					return serializuj(VratFiktivniData($"funkce: ProvozovnaInfo; ic: {ic}; icp: {icp}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace."));
 				}
 				if (!registrace(connection))
 				{
@@ -431,8 +428,7 @@ namespace ResDll
 
 				if (!verzeDbOk(connection))
 				{
-					Result veftr = VratFiktivniData($"funkce: ZarizeniInfo; ic: {ic}; icz: {icz}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace.");
-					return serializuj(veftr);
+					return serializuj(VratFiktivniData($"funkce: ZarizeniInfo; ic: {ic}; icz: {icz}", "Připojená databáze je nekompatibilní. Proveďte prosím aktualizaci na verzi 10/2017 nebo novější. UPOZORNĚNÍ: Níže uvedená data jsou fiktivní a slouží pouze pro testování aplikace."));
 				}
 				if (!registrace(connection))
 				{
