@@ -531,10 +531,9 @@ namespace ResDll
 		}
 
 		/// <summary>
-		/// Despite its name, this returns decimal. It is used for IDs and GPS coordinates so that
-		/// they keep their exact precision.
+		/// Used for IDs and GPS coordinates so that they keep their exact precision.
 		/// </summary>
-		private static decimal? safeToFloat(object str)
+		private static decimal? safeToDecimal(object str)
 		{
 			if (str == null || str == DBNull.Value)
 				return null;
@@ -605,7 +604,7 @@ namespace ResDll
 
 			while (frd.Read())
 			{
-				decimal? id = safeToFloat(frd["ID_PROVOZ"]);
+				decimal? id = safeToDecimal(frd["ID_PROVOZ"]);
 
 				// A change of ID_PROVOZ marks the first row of the next premise. Because of the
 				// ordering, every premise is created exactly once.
@@ -625,7 +624,7 @@ namespace ResDll
 					lastId = id;
 				}
 
-				id = safeToFloat(frd["ID_CINNOST"]);
+				id = safeToDecimal(frd["ID_CINNOST"]);
 				if (id != lastCinnostId)
 				{
 					CinnostInfo ci = new CinnostInfo();
@@ -684,8 +683,8 @@ namespace ResDll
 				zri.Souhlas = safeToString(frd["ZRZ_SOUHLAS"]);
 				zri.IPPC = safeToString(frd["ZRZ_IPPC"]);
 				zri.IPPCCislo = safeToString(frd["ZRZ_IPPCCISLO"]);
-				zri.GPSSirka = safeToFloat(frd["ZRZ_GPSSIRKA"]);
-				zri.GPSDelka = safeToFloat(frd["ZRZ_GPSDELKA"]);
+				zri.GPSSirka = safeToDecimal(frd["ZRZ_GPSSIRKA"]);
+				zri.GPSDelka = safeToDecimal(frd["ZRZ_GPSDELKA"]);
 
 				string sql2 = "select * from zrzprovozovatel left join kraj on zrsp_kraj = kra_kod where zrsp_idzariz = @id";
 
