@@ -125,10 +125,9 @@ namespace ResDll
 		/// </param>
 		public static bool verzeDbOk(string connection)
 		{
-			int iVersion = verzeDB(connection);
 			// 159 is reached only from verze 72, that is "9/2017", through verze 83, and from
 			// every later twelve-month block in the loop.
-			return iVersion >= 159;
+			return verzeDB(connection) >= 159;
 		}
 
 		#region Načtení z databáze
@@ -556,8 +555,7 @@ namespace ResDll
 			using (XmlWriter writer = XmlWriter.Create(sw, settings))
 			{
 				ser.Serialize(writer, result);
-				var xml = sw.ToString();
-				return xml;
+				return sw.ToString();
 			}
 		}
 
